@@ -41,9 +41,9 @@ namespace VALRELIO.Studio.Common.Context
 
         public void Add(DirtyObjectNode node)
         {
-            // Contains receives the node itself, not its Target, so a node is duplicate only if
-            // equal to a stored Target or, for root metadata, by FullName.
-            if (node != null && !Contains(node))
+            // A node is a duplicate when its Target equals a stored Target or, for root metadata,
+            // shares its FullName.
+            if (node != null && !Contains(node.Target))
                 _dirtyNodes.Add(node);
         }
 

@@ -138,15 +138,16 @@ namespace VALRELIO.Studio.Common.Utils
             {
                 try
                 {
-                    // Each entry's value is cast to WeakReference, and managers that have been
-                    // collected are skipped. An exception from one manager ends the loop, so later
-                    // managers are not committed.
+                    // Each entry's value is a WeakReference to the manager (.NET) or the manager
+                    // itself (Mono); managers that have been collected are skipped. An exception
+                    // from one manager ends the loop, so later managers are not committed.
                     foreach (System.Collections.DictionaryEntry bindingContext in control.BindingContext)
                     {
-                        var w = (WeakReference)bindingContext.Value;
-                        if (w.IsAlive && w.Target is BindingManagerBase)
+                        var w = bindingContext.Value as WeakReference;
+                        var manager = (w != null ? w.Target : bindingContext.Value) as BindingManagerBase;
+                        if (manager != null)
                         {
-                            ((BindingManagerBase)w.Target).EndCurrentEdit();
+                            manager.EndCurrentEdit();
                         }
                     }
                 }

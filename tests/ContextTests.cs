@@ -54,6 +54,15 @@ namespace VALRELIO.Studio.Common.Tests
             Assert.Equal(0, dirty.GetRefCount<string>("A"));
             Assert.Equal(0, dirty.GetRefCount<string>("B"));
             Assert.Equal(1, dirty.GetRefCount<string>("X"));
+
+            // Two changed objects reaching one object through a shared node are both its
+            // dependents, and clearing it unlinks both.
+            dirty.Add("P", "M", DirtyState.Modify);
+            dirty.Add("M", "T", DirtyState.Modify);
+            dirty.Add("Q", "M", DirtyState.Modify);
+            Assert.Equal(new[] { "M", "P", "Q" }, dirty.GetRefMetadata<string>("T", DirtyState.Modify));
+            dirty.Clear("T");
+            Assert.Equal(0, dirty.GetRefCount<string>("Q"));
         }
 
         [Fact]

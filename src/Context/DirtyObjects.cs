@@ -21,8 +21,8 @@ namespace VALRELIO.Studio.Common.Context
         {
             List<DirtyObjectNode> allNodes = new List<DirtyObjectNode>();
             // Collects every node that is, or reaches, the given object, plus everything those
-            // nodes reach; the fresh list stops cycles.
-            AddRefNodes(_startNodes, new List<DirtyObjectNode>(), allNodes, metadataObject);
+            // nodes reach; the fresh lists stop cycles and remember the nodes found to reach it.
+            AddRefNodes(_startNodes, new List<DirtyObjectNode>(), new List<DirtyObjectNode>(), allNodes, metadataObject);
 
             var returnNodes = new List<T>();
             foreach (var node in allNodes)
@@ -48,9 +48,10 @@ namespace VALRELIO.Studio.Common.Context
 
         /// <summary>
         /// Returns true when some node under nodes is the target or reaches it; useOuts marks
-        /// visited nodes so cycles end.
+        /// visited nodes so cycles end, and refeds those found to reach it, so a later path through
+        /// them counts too.
         /// </summary>
-        private bool AddRefNodes(UniqueNodeCollection nodes, List<DirtyObjectNode> useOuts, List<DirtyObjectNode> added, object metadata)
+        private bool AddRefNodes(UniqueNodeCollection nodes, List<DirtyObjectNode> useOuts, List<DirtyObjectNode> refeds, List<DirtyObjectNode> added, object metadata)
         {
 
             // Works on a copy so the walk is not disturbed if the collection changes underneath.
@@ -58,11 +59,14 @@ namespace VALRELIO.Studio.Common.Context
             bool refed = false;
             foreach (var node in allNodes)
             {
-                if (!useOuts.Contains(node) && !added.Contains(node))
+                if (refeds.Contains(node))
+                    refed = true;
+                else if (!useOuts.Contains(node) && !added.Contains(node))
                 {
                     useOuts.Add(node);
-                    if (Equals(node.Target, metadata) || AddRefNodes(node.RefNodes, useOuts, added, metadata))
+                    if (Equals(node.Target, metadata) || AddRefNodes(node.RefNodes, useOuts, refeds, added, metadata))
                     {
+                        refeds.Add(node);
                         added.Add(node);
                         // Once a node is on the path to the target, all it affects is taken too,
                         // even branches that never reach the target.
@@ -88,25 +92,32 @@ namespace VALRELIO.Studio.Common.Context
 
         public void Clear(object metadata)
         {
-            Remove(_startNodes, new List<DirtyObjectNode>(), metadata);
+            Remove(_startNodes, new List<DirtyObjectNode>(), new List<DirtyObjectNode>(), metadata);
         }
 
         /// <summary>
         /// Unlinks every node that is, or reaches, the target and empties everything below it; the
-        /// graph is changed in place.
+        /// graph is changed in place. refeds keeps the nodes found to reach it, so a node met again on
+        /// another path is unlinked there too.
         /// </summary>
-        private bool Remove(UniqueNodeCollection nodes, List<DirtyObjectNode> useOuts, object metadata)
+        private bool Remove(UniqueNodeCollection nodes, List<DirtyObjectNode> useOuts, List<DirtyObjectNode> refeds, object metadata)
         {
             // A copy is iterated because nodes.Remove runs inside the loop.
             DirtyObjectNode[] allNodes = nodes.ToArray();
             bool refed = false;
             foreach (var node in allNodes)
             {
-                if (!useOuts.Contains(node))
+                if (refeds.Contains(node))
+                {
+                    nodes.Remove(node);
+                    refed = true;
+                }
+                else if (!useOuts.Contains(node))
                 {
                     useOuts.Add(node);
-                    if (Equals(node.Target, metadata) || Remove(node.RefNodes, useOuts, metadata))
+                    if (Equals(node.Target, metadata) || Remove(node.RefNodes, useOuts, refeds, metadata))
                     {
+                        refeds.Add(node);
                         nodes.Remove(node);
                         // Empties RefNodes down the whole subtree, so a node shared with another
                         // branch loses its links there too.

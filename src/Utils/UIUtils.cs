@@ -109,23 +109,25 @@ namespace VALRELIO.Studio.Common.Utils
         /// <returns>如果用户输入则返回输入字符串,否则返回空字符串</returns>
         public static string QueryInputStr(String prompt, String initValue)
         {
-            QueryInputDialog dlg = new QueryInputDialog();
-            dlg.Text = prompt;
-            // prompt must not be null. A colon is added unless the prompt already ends with an
-            // ASCII or full-width colon, so "名称" becomes "名称:".
-            dlg.lblPrompt.Text = prompt.EndsWith(":") || prompt.EndsWith("：") ? prompt : (prompt + ":");
-            dlg.tbValue.Text = initValue;
-            // A start past the end is clamped to the text length, which puts the caret after the
-            // initial value.
-            dlg.tbValue.SelectionStart = Int32.MaxValue;
-
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (QueryInputDialog dlg = new QueryInputDialog())
             {
-                return dlg.tbValue.Text;
-            }
+                dlg.Text = prompt;
+                // prompt must not be null. A colon is added unless the prompt already ends with an
+                // ASCII or full-width colon, so "名称" becomes "名称:".
+                dlg.lblPrompt.Text = prompt.EndsWith(":") || prompt.EndsWith("：") ? prompt : (prompt + ":");
+                dlg.tbValue.Text = initValue;
+                // A start past the end is clamped to the text length, which puts the caret after the
+                // initial value.
+                dlg.tbValue.SelectionStart = Int32.MaxValue;
+
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    return dlg.tbValue.Text;
+                }
             
-            // Cancel and an empty entry both give "", so callers cannot tell them apart.
-            return "";
+                // Cancel and an empty entry both give "", so callers cannot tell them apart.
+                return "";
+            }
         }
 
         /// <summary>

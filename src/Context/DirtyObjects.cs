@@ -47,11 +47,11 @@ namespace VALRELIO.Studio.Common.Context
         }
 
         /// <summary>
-        /// Returns true when some node under nodes is the target or reaches it; useOuts marks
-        /// visited nodes so cycles end, and refeds those found to reach it, so a later path through
-        /// them counts too.
+        /// Returns true when some node under nodes is the target or reaches it; visited holds
+        /// the nodes walked so cycles end, and refeds those found to reach it, so a later path
+        /// through them counts too.
         /// </summary>
-        private bool AddRefNodes(UniqueNodeCollection nodes, List<DirtyObjectNode> useOuts, List<DirtyObjectNode> refeds, List<DirtyObjectNode> added, object metadata)
+        private bool AddRefNodes(UniqueNodeCollection nodes, List<DirtyObjectNode> visited, List<DirtyObjectNode> refeds, List<DirtyObjectNode> added, object metadata)
         {
 
             // Works on a copy so the walk is not disturbed if the collection changes underneath.
@@ -61,10 +61,10 @@ namespace VALRELIO.Studio.Common.Context
             {
                 if (refeds.Contains(node))
                     refed = true;
-                else if (!useOuts.Contains(node) && !added.Contains(node))
+                else if (!visited.Contains(node) && !added.Contains(node))
                 {
-                    useOuts.Add(node);
-                    if (Equals(node.Target, metadata) || AddRefNodes(node.RefNodes, useOuts, refeds, added, metadata))
+                    visited.Add(node);
+                    if (Equals(node.Target, metadata) || AddRefNodes(node.RefNodes, visited, refeds, added, metadata))
                     {
                         refeds.Add(node);
                         added.Add(node);
@@ -100,7 +100,7 @@ namespace VALRELIO.Studio.Common.Context
         /// graph is changed in place. refeds keeps the nodes found to reach it, so a node met again on
         /// another path is unlinked there too.
         /// </summary>
-        private bool Remove(UniqueNodeCollection nodes, List<DirtyObjectNode> useOuts, List<DirtyObjectNode> refeds, object metadata)
+        private bool Remove(UniqueNodeCollection nodes, List<DirtyObjectNode> visited, List<DirtyObjectNode> refeds, object metadata)
         {
             // A copy is iterated because nodes.Remove runs inside the loop.
             DirtyObjectNode[] allNodes = nodes.ToArray();
@@ -112,10 +112,10 @@ namespace VALRELIO.Studio.Common.Context
                     nodes.Remove(node);
                     refed = true;
                 }
-                else if (!useOuts.Contains(node))
+                else if (!visited.Contains(node))
                 {
-                    useOuts.Add(node);
-                    if (Equals(node.Target, metadata) || Remove(node.RefNodes, useOuts, refeds, metadata))
+                    visited.Add(node);
+                    if (Equals(node.Target, metadata) || Remove(node.RefNodes, visited, refeds, metadata))
                     {
                         refeds.Add(node);
                         nodes.Remove(node);
@@ -151,36 +151,36 @@ namespace VALRELIO.Studio.Common.Context
             // Takes one flat snapshot of every reachable node to find existing entries for both
             // objects.
             DirtyObjectNode[] allNodes = AllDirtyObjects;
-            DirtyObjectNode noItemDirty = null;
-            DirtyObjectNode noItemInfluce = null;
+            DirtyObjectNode dirtyNode = null;
+            DirtyObjectNode influceNode = null;
             foreach (DirtyObjectNode node in allNodes)
             {
                 //存在过
                 if (dirtyObject != null && Equals(node.Target, dirtyObject))
-                    noItemDirty = node;
+                    dirtyNode = node;
                 if (Equals(node.Target, influceObject))
                 {
-                    noItemInfluce = node;
+                    influceNode = node;
                     //对于添加过的元素进行状态改变
-                    if (influceState > noItemInfluce.State)
-                        noItemInfluce.State = influceState;
+                    if (influceState > influceNode.State)
+                        influceNode.State = influceState;
                 }
 
             }
-            if (noItemDirty == null && dirtyObject != null)
+            if (dirtyNode == null && dirtyObject != null)
             {
                 // A changed object seen for the first time becomes a start node marked Modify.
-                noItemDirty = new DirtyObjectNode(dirtyObject) { State = DirtyState.Modify };
-                _startNodes.Add(noItemDirty);
+                dirtyNode = new DirtyObjectNode(dirtyObject) { State = DirtyState.Modify };
+                _startNodes.Add(dirtyNode);
             }
-            if (noItemInfluce == null && influceObject != null)
-                noItemInfluce = new DirtyObjectNode(influceObject) { State = influceState };
-            if (noItemInfluce != null)
+            if (influceNode == null && influceObject != null)
+                influceNode = new DirtyObjectNode(influceObject) { State = influceState };
+            if (influceNode != null)
             {
-                if (noItemDirty != null)
-                    noItemDirty.RefNodes.Add(noItemInfluce);
+                if (dirtyNode != null)
+                    dirtyNode.RefNodes.Add(influceNode);
                 else
-                    this._startNodes.Add(noItemInfluce);
+                    this._startNodes.Add(influceNode);
             }
         }
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using VALRELIO.Runtime.Metadata.Model;
 
 namespace VALRELIO.Studio.Common.Context
 {
@@ -57,10 +58,10 @@ namespace VALRELIO.Studio.Common.Context
         {
             // Root metadata objects match by FullName, so two instances of one root count as the
             // same.
-            if (metadataObject is VALRELIO.Runtime.Metadata.Model.IRootMetadataObject)
+            if (metadataObject is IRootMetadataObject)
             {
-                return _dirtyNodes.Any(item => (item.Target is VALRELIO.Runtime.Metadata.Model.IRootMetadataObject)
-                    && ((VALRELIO.Runtime.Metadata.Model.IRootMetadataObject)metadataObject).FullName == ((VALRELIO.Runtime.Metadata.Model.IRootMetadataObject)item.Target).FullName);
+                return _dirtyNodes.Any(item => (item.Target is IRootMetadataObject)
+                    && ((IRootMetadataObject)metadataObject).FullName == ((IRootMetadataObject)item.Target).FullName);
             }
             return _dirtyNodes.Any(node => Equals(node.Target, metadataObject));
         }

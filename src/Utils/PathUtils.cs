@@ -10,7 +10,7 @@ namespace VALRELIO.Studio.Common.Utils
         /// </summary>
         public static DirectoryInfo GetCurrentAssemblyFolder()
         {
-            string path = System.Reflection.Assembly.GetExecutingAssembly().Location;
+            string path = Assembly.GetExecutingAssembly().Location;
             FileInfo fi = new FileInfo(path);
             return fi.Directory;
         }

@@ -143,10 +143,10 @@ namespace VALRELIO.Studio.Common.Utils
                     // Each entry's value is a WeakReference to the manager (.NET) or the manager
                     // itself (Mono); managers that have been collected are skipped. An exception
                     // from one manager ends the loop, so later managers are not committed.
-                    foreach (System.Collections.DictionaryEntry bindingContext in control.BindingContext)
+                    foreach (System.Collections.DictionaryEntry entry in control.BindingContext)
                     {
-                        var w = bindingContext.Value as WeakReference;
-                        var manager = (w != null ? w.Target : bindingContext.Value) as BindingManagerBase;
+                        var reference = entry.Value as WeakReference;
+                        var manager = (reference != null ? reference.Target : entry.Value) as BindingManagerBase;
                         if (manager != null)
                         {
                             manager.EndCurrentEdit();

@@ -22,12 +22,12 @@ namespace VALRELIO.Studio.Common.Validators
                 if (this._errorLabel != null)
                 {
                     this._errorLabel.ForeColor = Color.Red;
-				    this._errorLabel.Disposed += this.ImageDispose;
+				    this._errorLabel.Disposed += this.ErrorLabelDisposed;
                 }
             }
         }
 
-        private void ImageDispose(object sender, EventArgs e)
+        private void ErrorLabelDisposed(object sender, EventArgs e)
         {
         }
 
